@@ -1,0 +1,214 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Sharkbite.Irc;
+
+namespace CSharpIrcBot.Templates
+{
+    public partial class ChannelTemplate : Form
+    {
+        #region Updating the ChannelTemplate
+        /// <summary>
+        /// Matches FormatRTB's signature, so a call from the listener thread can be queued again on
+        /// the control's UI thread.
+        /// </summary>
+        private delegate void UpdateTextCallback(RichTextBox rtb, string text);
+        #endregion
+
+        #region Constructors/ Deconstructors
+        public ChannelTemplate(string Channel)
+        {
+            InitializeComponent();
+            Text = Channel;
+        }
+        #endregion
+
+        #region ChannelTemplate Load/ Events
+        private void ChannelTemplate_Load(object sender, EventArgs e)
+        {
+            // OnPublic fires for every channel on the shared connection, so each open window gets
+            // all public messages and filters them itself. Global.ircConnection must be set before
+            // the window loads.
+            Global.ircConnection.Listener.OnPublic += new PublicMessageEventHandler(Listener_OnPublic);
+        }
+        private void Listener_OnPublic(UserInfo user, string channel, string message)
+        {
+            // Text holds the channel name passed to the constructor, so renaming the window stops
+            // its output. The match is exact and case-sensitive. "hh" is the 12-hour clock: "hi"
+            // from bob at 14:05 reads "[02:05] <bob> hi".
+            if (channel == Text) //If this is the channel coming this event, Write output
+                FormatRTB(rtbChannel, String.Format("[{0}] <{1}> {2}", DateTime.Now.ToString("hh:mm"), user.Nick, message));
+        }
+        #endregion
+        #region Methods
+        private static void FormatRTB(RichTextBox rtb, string text)
+        {
+            if (rtb.InvokeRequired)
+                rtb.BeginInvoke(new UpdateTextCallback(FormatRTB), new object[] { rtb, text });
+            else
+            {
+                //Set Default Colors
+                Font BaseFont = rtb.Font;
+                // Formatting starts from the box defaults on every call, so codes never carry over
+                // to the next line.
+                Color BaseForeColor = rtb.ForeColor;
+                Color BaseBackColor = rtb.BackColor;
+
+                for (int i = 0; i < text.Length; i++)
+                {
+                    switch (System.Char.Parse(text.Substring(i, 1)))
+                    {
+                        case '\u0003': //Color
+                            {
+                                BaseForeColor = CheckColor(text, ref i);
+                                if (i + 1 < text.Length)
+                                    if (text.Substring(i + 1, 1) == ",")
+                                    {
+                                        i++;
+                                        BaseBackColor = CheckColor(text, ref i);
+                                    }
+                                break;
+                            }
+                        case '\u0002': //Bold
+                            {
+                                // Turning bold off resets the style to Regular, which also drops
+                                // underline.
+                                if (BaseFont.Bold)
+                                    BaseFont = new Font(BaseFont, FontStyle.Regular);
+                                else
+                                    BaseFont = new Font(BaseFont, BaseFont.Style | FontStyle.Bold);
+                                break;
+                            }
+                        case '\u001F': //Underline
+                            {
+                                // Likewise, turning underline off resets to Regular and drops
+                                // bold.
+                                if (BaseFont.Underline)
+                                    BaseFont = new Font(BaseFont, FontStyle.Regular);
+                                else
+                                    BaseFont = new Font(BaseFont, BaseFont.Style | FontStyle.Underline);
+                                break;
+                            }
+                        default:
+                            {
+                                // The style is set on the empty selection at the end first, so
+                                // SelectedText inserts the character already styled.
+                                rtb.SelectionStart = rtb.Text.Length;
+                                rtb.SelectionLength = 1;
+                                rtb.SelectionFont = BaseFont;
+                                rtb.SelectionColor = BaseForeColor;
+                                rtb.SelectionBackColor = BaseBackColor;
+                                rtb.SelectedText = text.Substring(i, 1);
+                                break;
+                            }
+                    }
+                }
+                rtb.AppendText(Environment.NewLine);
+            }
+        }
+        /// <summary>
+        /// Check for MIRC color and convert it to a system color when found
+        /// </summary>
+        /// <param name="text">text string</param>
+        /// <param name="i">current position in string</param>
+        /// <returns>new color</returns>
+        private static Color CheckColor(string text, ref int i)
+        {
+            // Returns black when no known code follows, and then i is unchanged. Two-digit codes
+            // are tried before one-digit ones, so "12" is not read as "1" followed by a literal
+            // "2". Each match moves i past its digits.
+            Color newColor = Color.Black;
+            //Lets check two character colors first shall we?
+            if (i + 3 < text.Length)
+            {
+                if (text.Substring(i + 1, 2) == "15")
+                {
+                    // Color.FromName needs each MircColor member name to be a known System.Drawing
+                    // colour name.
+                    newColor = Color.FromName(MircColor.Silver.ToString());
+                    i += 2;
+                }
+                if (text.Substring(i + 1, 2) == "14")
+                {
+                    newColor = Color.FromName(MircColor.Gray.ToString());
+                    i += 2;
+                }
+                if (text.Substring(i + 1, 2) == "13")
+                {
+                    newColor = Color.FromName(MircColor.MediumPurple.ToString());
+                    i += 2;
+                }
+                if (text.Substring(i + 1, 2) == "12")
+                {
+                    newColor = Color.FromName(MircColor.Blue.ToString());
+                    i += 2;
+                }
+                if (text.Substring(i + 1, 2) == "11")
+                {
+                    newColor = Color.FromName(MircColor.Teal.ToString());
+                    i += 2;
+                }
+                if (text.Substring(i + 1, 2) == "10")
+                {
+                    newColor = Color.FromName(MircColor.DarkCyan.ToString());
+                    i += 2;
+                }
+            }
+            if (i + 2 < text.Length)
+            {
+                if (text.Substring(i + 1, 1) == "0")
+                {
+                    newColor = Color.FromName(MircColor.White.ToString());
+                    i += 1;
+                }
+                if (text.Substring(i + 1, 1) == "1")
+                {
+                    newColor = Color.FromName(MircColor.Black.ToString());
+                    i += 1;
+                }
+                if (text.Substring(i + 1, 1) == "2")
+                {
+                    newColor = Color.FromName(MircColor.Indigo.ToString());
+                    i += 1;
+                }
+                if (text.Substring(i + 1, 1) == "3")
+                {
+                    newColor = Color.FromName(MircColor.ForestGreen.ToString());
+                    i += 1;
+                }
+                if (text.Substring(i + 1, 1) == "4")
+                {
+                    newColor = Color.FromName(MircColor.FireBrick.ToString());
+                    i += 1;
+                }
+                if (text.Substring(i + 1, 1) == "5")
+                {
+                    newColor = Color.FromName(MircColor.Maroon.ToString());
+                    i += 1;
+                }
+                if (text.Substring(i + 1, 1) == "6")
+                {
+                    newColor = Color.FromName(MircColor.DarkViolet.ToString());
+                    i += 1;
+                }
+                if (text.Substring(i + 1, 1) == "7")
+                {
+                    newColor = Color.FromName(MircColor.Orange.ToString());
+                    i += 1;
+                }
+                if (text.Substring(i + 1, 1) == "8")
+                {
+                    newColor = Color.FromName(MircColor.Yellow.ToString());
+                    i += 1;
+                }
+                if (text.Substring(i + 1, 1) == "9")
+                {
+                    newColor = Color.FromName(MircColor.LightGreen.ToString());
+                    i += 1;
+                }
+            }
+            return newColor;
+        }
+        #endregion
+    }
+}
