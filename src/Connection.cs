@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing.Design;
 using Sharkbite.Irc;
 
 namespace CSharpIrcBot
@@ -114,6 +115,7 @@ namespace CSharpIrcBot
         /// <summary>
         /// List of Channels the connection should automatically join
         /// </summary>
+        [Editor("System.Windows.Forms.Design.StringCollectionEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof(UITypeEditor))]
         public List<string> Channels { get; set; }
         #endregion
 

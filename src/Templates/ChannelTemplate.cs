@@ -53,6 +53,10 @@ namespace CSharpIrcBot.Templates
                 // to the next line.
                 Color BaseForeColor = rtb.ForeColor;
                 Color BaseBackColor = rtb.BackColor;
+                // Each character goes in before the line's end and is then styled, as Mono's box
+                // gives new text the style of the text beside it.
+                int position = rtb.TextLength;
+                rtb.AppendText(Environment.NewLine);
 
                 for (int i = 0; i < text.Length; i++)
                 {
@@ -91,19 +95,17 @@ namespace CSharpIrcBot.Templates
                             }
                         default:
                             {
-                                // The style is set on the empty selection at the end first, so
-                                // SelectedText inserts the character already styled.
-                                rtb.SelectionStart = rtb.Text.Length;
-                                rtb.SelectionLength = 1;
+                                rtb.Select(position, 0);
+                                rtb.SelectedText = text.Substring(i, 1);
+                                rtb.Select(position++, 1);
                                 rtb.SelectionFont = BaseFont;
                                 rtb.SelectionColor = BaseForeColor;
                                 rtb.SelectionBackColor = BaseBackColor;
-                                rtb.SelectedText = text.Substring(i, 1);
                                 break;
                             }
                     }
                 }
-                rtb.AppendText(Environment.NewLine);
+                rtb.Select(rtb.TextLength, 0);
             }
         }
         /// <summary>
