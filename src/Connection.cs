@@ -77,7 +77,7 @@ namespace CSharpIrcBot
         public int Port
         {
             get { return port; }
-            set { SetField(ref port, value, "Host Prot"); }
+            set { SetField(ref port, value, "Port"); }
         }
 
         private string realName;
@@ -85,7 +85,7 @@ namespace CSharpIrcBot
         public string RealName
         {
             get { return realName; }
-            set { SetField(ref realName, value, "Real Name"); }
+            set { SetField(ref realName, value, "RealName"); }
         }
 
         private string nickName;
@@ -93,7 +93,7 @@ namespace CSharpIrcBot
         public string NickName
         {
             get { return nickName; }
-            set { SetField(ref nickName, value, "Nick Name"); }
+            set { SetField(ref nickName, value, "NickName"); }
         }
 
         private string userName;
@@ -101,7 +101,7 @@ namespace CSharpIrcBot
         public string UserName
         {
             get { return userName; }
-            set { SetField(ref userName, value, "User Name"); }
+            set { SetField(ref userName, value, "UserName"); }
         }
 
         private string modeMask;
@@ -109,7 +109,7 @@ namespace CSharpIrcBot
         public string ModeMask
         {
             get { return modeMask; }
-            set { SetField(ref modeMask, value, "Mode Mask"); }
+            set { SetField(ref modeMask, value, "ModeMask"); }
         }
 
         /// <summary>

@@ -57,6 +57,7 @@ namespace CSharpIrcBot.Templates
             this.Text = "ChannelTemplate";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.ChannelTemplate_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ChannelTemplate_FormClosed);
             this.ResumeLayout(false);
 
         }

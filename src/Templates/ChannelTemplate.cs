@@ -31,6 +31,11 @@ namespace CSharpIrcBot.Templates
             // the window loads.
             Global.ircConnection.Listener.OnPublic += new PublicMessageEventHandler(Listener_OnPublic);
         }
+        private void ChannelTemplate_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The connection outlives the window, so a closed window stops listening.
+            Global.ircConnection.Listener.OnPublic -= new PublicMessageEventHandler(Listener_OnPublic);
+        }
         private void Listener_OnPublic(UserInfo user, string channel, string message)
         {
             // Text holds the channel name passed to the constructor, so renaming the window stops
@@ -65,8 +70,8 @@ namespace CSharpIrcBot.Templates
                         case '\u0003': //Color
                             {
                                 BaseForeColor = CheckColor(text, ref i);
-                                if (i + 1 < text.Length)
-                                    if (text.Substring(i + 1, 1) == ",")
+                                if (i + 2 < text.Length)
+                                    if (text.Substring(i + 1, 1) == "," && Char.IsDigit(text, i + 2))
                                     {
                                         i++;
                                         BaseBackColor = CheckColor(text, ref i);
@@ -118,10 +123,11 @@ namespace CSharpIrcBot.Templates
         {
             // Returns black when no known code follows, and then i is unchanged. Two-digit codes
             // are tried before one-digit ones, so "12" is not read as "1" followed by a literal
-            // "2". Each match moves i past its digits.
+            // "2", and "04" is read as "4". Each match moves i past its digits, and at most two
+            // digits are read.
             Color newColor = Color.Black;
             //Lets check two character colors first shall we?
-            if (i + 3 < text.Length)
+            if (i + 2 < text.Length)
             {
                 if (text.Substring(i + 1, 2) == "15")
                 {
@@ -130,80 +136,82 @@ namespace CSharpIrcBot.Templates
                     newColor = Color.FromName(MircColor.Silver.ToString());
                     i += 2;
                 }
-                if (text.Substring(i + 1, 2) == "14")
+                else if (text.Substring(i + 1, 2) == "14")
                 {
                     newColor = Color.FromName(MircColor.Gray.ToString());
                     i += 2;
                 }
-                if (text.Substring(i + 1, 2) == "13")
+                else if (text.Substring(i + 1, 2) == "13")
                 {
                     newColor = Color.FromName(MircColor.MediumPurple.ToString());
                     i += 2;
                 }
-                if (text.Substring(i + 1, 2) == "12")
+                else if (text.Substring(i + 1, 2) == "12")
                 {
                     newColor = Color.FromName(MircColor.Blue.ToString());
                     i += 2;
                 }
-                if (text.Substring(i + 1, 2) == "11")
+                else if (text.Substring(i + 1, 2) == "11")
                 {
                     newColor = Color.FromName(MircColor.Teal.ToString());
                     i += 2;
                 }
-                if (text.Substring(i + 1, 2) == "10")
+                else if (text.Substring(i + 1, 2) == "10")
                 {
                     newColor = Color.FromName(MircColor.DarkCyan.ToString());
                     i += 2;
                 }
+                else if (text.Substring(i + 1, 1) == "0" && Char.IsDigit(text, i + 2))
+                    i += 1;
             }
-            if (i + 2 < text.Length)
+            if (newColor == Color.Black && i + 1 < text.Length) // no two-digit code matched
             {
                 if (text.Substring(i + 1, 1) == "0")
                 {
                     newColor = Color.FromName(MircColor.White.ToString());
                     i += 1;
                 }
-                if (text.Substring(i + 1, 1) == "1")
+                else if (text.Substring(i + 1, 1) == "1")
                 {
                     newColor = Color.FromName(MircColor.Black.ToString());
                     i += 1;
                 }
-                if (text.Substring(i + 1, 1) == "2")
+                else if (text.Substring(i + 1, 1) == "2")
                 {
                     newColor = Color.FromName(MircColor.Indigo.ToString());
                     i += 1;
                 }
-                if (text.Substring(i + 1, 1) == "3")
+                else if (text.Substring(i + 1, 1) == "3")
                 {
                     newColor = Color.FromName(MircColor.ForestGreen.ToString());
                     i += 1;
                 }
-                if (text.Substring(i + 1, 1) == "4")
+                else if (text.Substring(i + 1, 1) == "4")
                 {
                     newColor = Color.FromName(MircColor.FireBrick.ToString());
                     i += 1;
                 }
-                if (text.Substring(i + 1, 1) == "5")
+                else if (text.Substring(i + 1, 1) == "5")
                 {
                     newColor = Color.FromName(MircColor.Maroon.ToString());
                     i += 1;
                 }
-                if (text.Substring(i + 1, 1) == "6")
+                else if (text.Substring(i + 1, 1) == "6")
                 {
                     newColor = Color.FromName(MircColor.DarkViolet.ToString());
                     i += 1;
                 }
-                if (text.Substring(i + 1, 1) == "7")
+                else if (text.Substring(i + 1, 1) == "7")
                 {
                     newColor = Color.FromName(MircColor.Orange.ToString());
                     i += 1;
                 }
-                if (text.Substring(i + 1, 1) == "8")
+                else if (text.Substring(i + 1, 1) == "8")
                 {
                     newColor = Color.FromName(MircColor.Yellow.ToString());
                     i += 1;
                 }
-                if (text.Substring(i + 1, 1) == "9")
+                else if (text.Substring(i + 1, 1) == "9")
                 {
                     newColor = Color.FromName(MircColor.LightGreen.ToString());
                     i += 1;

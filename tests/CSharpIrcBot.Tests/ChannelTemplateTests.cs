@@ -50,6 +50,17 @@ namespace CSharpIrcBot.Tests
                     Assert.Matches(new Regex(@"^\[\d\d:\d\d\] <alice> red\n$"), box.Text);
                     box.Select(box.Text.IndexOf("red"), 3);
                     Assert.Equal(Color.Firebrick.ToArgb(), box.SelectionColor.ToArgb());
+
+                    // A closed window no longer writes the channel's messages.
+                    window.Close();
+                    string seen = null;
+                    Global.ircConnection.Listener.OnPublic += (user, channel, message) => seen = message;
+                    writer.WriteLine("PRIVMSG #a :after");
+                    waited.Restart();
+                    while (seen == null && waited.ElapsedMilliseconds < 10000)
+                        Application.DoEvents();
+                    Assert.Equal("after", seen);
+                    Assert.DoesNotContain("after", box.Text);
                 }
             }
             finally
@@ -76,6 +87,17 @@ namespace CSharpIrcBot.Tests
                 Assert.False(box.SelectionFont.Bold);
                 box.Select(3, 1);
                 Assert.True(box.SelectionFont.Underline);
+
+                // A digit after a two-digit code is text, "04" is the padded "4", and a code at the
+                // end of a message is read as far as it goes. A comma that no digit follows is text.
+                box.Clear();
+                typeof(ChannelTemplate).GetMethod("FormatRTB", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { box, "\u0003125\u000304f\u0003,g\u000315" });
+                Assert.Equal("5f,g", box.Text.TrimEnd());
+                box.Select(0, 1);
+                Assert.Equal(Color.Blue.ToArgb(), box.SelectionColor.ToArgb());
+                box.Select(1, 1);
+                Assert.Equal(Color.Firebrick.ToArgb(), box.SelectionColor.ToArgb());
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
@@ -28,6 +29,16 @@ namespace CSharpIrcBot.Tests
             Assert.Equal(6697, loaded["irc.two"].Port);
             Assert.Equal("two", loaded["irc.two"].NickName);
             Assert.Null(loaded["IRC.ONE"]);
+
+            // A change is reported under the property's own name.
+            List<string> changed = new List<string>();
+            loaded["irc.one"].PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            loaded["irc.one"].Port = 6697;
+            loaded["irc.one"].RealName = "One";
+            loaded["irc.one"].NickName = "uno";
+            loaded["irc.one"].UserName = "one";
+            loaded["irc.one"].ModeMask = "8";
+            Assert.Equal(new[] { "Port", "RealName", "NickName", "UserName", "ModeMask" }, changed);
         }
     }
 }
