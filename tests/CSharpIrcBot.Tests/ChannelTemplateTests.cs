@@ -72,10 +72,10 @@ namespace CSharpIrcBot.Tests
         [Fact]
         public void CodesSetColoursBoldAndUnderline()
         {
+            MethodInfo formatRTB = typeof(ChannelTemplate).GetMethod("FormatRTB", BindingFlags.NonPublic | BindingFlags.Static);
             using (RichTextBox box = new RichTextBox())
             {
-                typeof(ChannelTemplate).GetMethod("FormatRTB", BindingFlags.NonPublic | BindingFlags.Static)
-                    .Invoke(null, new object[] { box, "\u000312,8a\u0002b\u0002c\u001Fd" });
+                formatRTB.Invoke(null, new object[] { box, "\u000312,8a\u0002b\u0002c\u001Fd" });
 
                 Assert.Equal("abcd", box.Text.TrimEnd());
                 box.Select(0, 1);
@@ -91,8 +91,7 @@ namespace CSharpIrcBot.Tests
                 // A digit after a two-digit code is text, "04" is the padded "4", and a code at the
                 // end of a message is read as far as it goes. A comma that no digit follows is text.
                 box.Clear();
-                typeof(ChannelTemplate).GetMethod("FormatRTB", BindingFlags.NonPublic | BindingFlags.Static)
-                    .Invoke(null, new object[] { box, "\u0003125\u000304f\u0003,g\u000315" });
+                formatRTB.Invoke(null, new object[] { box, "\u0003125\u000304f\u0003,g\u000315" });
                 Assert.Equal("5f,g", box.Text.TrimEnd());
                 box.Select(0, 1);
                 Assert.Equal(Color.Blue.ToArgb(), box.SelectionColor.ToArgb());
