@@ -69,13 +69,13 @@ namespace CSharpIrcBot.Forms
                 || !(sender is ListView))
                 return; //Invalid object sender (should be ListView is designed correctly).
 
-            ListView treeview = sender as ListView;
+            ListView listView = sender as ListView;
             // The event also fires when the selection is cleared. Ignoring that keeps the current
             // tab.
-            if (treeview.SelectedItems.Count != 1)
+            if (listView.SelectedItems.Count != 1)
                 return;
 
-            ListViewItem item = treeview.SelectedItems[0];
+            ListViewItem item = listView.SelectedItems[0];
             // The designer hides the tab headers, so this list is the only way to switch pages.
             // Every list item must be registered in the map.
             this.tcOptions.SelectedTab = this.slListViewToTabPage[item];
