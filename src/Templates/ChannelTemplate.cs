@@ -65,7 +65,7 @@ namespace CSharpIrcBot.Templates
 
                 for (int i = 0; i < text.Length; i++)
                 {
-                    switch (System.Char.Parse(text.Substring(i, 1)))
+                    switch (text[i])
                     {
                         case '\u0003': //Color
                             {
