@@ -22,7 +22,7 @@ namespace CSharpIrcBot
         /// Called when a property is changed
         /// </summary>
         /// <typeparam name="T">type of the field</typeparam>
-        /// <param name="field">the feild being changed</param>
+        /// <param name="field">the field being changed</param>
         /// <param name="value">the new value</param>
         /// <param name="propertyName">name of the property</param>
         /// <returns>true if changed, false if not</returns>

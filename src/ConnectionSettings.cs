@@ -37,7 +37,7 @@ namespace CSharpIrcBot
         /// <returns>Connections object</returns>
         public static ConnectionSettings LoadConnections()
         {
-            // make sure connections file exits
+            // make sure connections file exists
             if (!File.Exists(Global.UserDataPath + @"connections.xml"))
                 return new ConnectionSettings();
 
